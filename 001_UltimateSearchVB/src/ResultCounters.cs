@@ -1,0 +1,85 @@
+using System;
+using System.ComponentModel;
+using System.Web;
+using System.Web.SessionState;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.HtmlControls;
+
+namespace UltimateSearchVB
+{
+	/// <summary>
+	/// Code-behind for the sample showing result counters. The counts come from the output control
+	/// itself, because Load is empty.
+	/// </summary>
+	public class ResultCounters : System.Web.UI.Page
+	{
+		private Bellevia.WebControls.UltimateSearch.UltimateSearchOutput _UltimateSearchOutput1;
+		private Bellevia.WebControls.UltimateSearch.UltimateSearchInput _UltimateSearchInput1;
+		private object designerPlaceholderDeclaration;
+
+		public ResultCounters()
+		{
+			Page.Init += new System.EventHandler(Page_Init);
+			Page.Load += new System.EventHandler(Page_Load);
+		}
+
+		#region Web Form Designer generated code
+		[System.Diagnostics.DebuggerStepThrough()]
+	private void InitializeComponent()
+	{	
+	}
+	
+
+		protected virtual Bellevia.WebControls.UltimateSearch.UltimateSearchInput UltimateSearchInput1
+		{
+			get
+			{
+				return _UltimateSearchInput1;
+			}
+			// The setter only stores the control. No events are handled in this code.
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set
+			{
+				if (_UltimateSearchInput1 != null)
+				{
+				}
+				_UltimateSearchInput1 = value;
+				if (_UltimateSearchInput1 != null)
+				{
+				}
+			}
+		}
+
+		protected virtual Bellevia.WebControls.UltimateSearch.UltimateSearchOutput UltimateSearchOutput1
+		{
+			get
+			{
+				return _UltimateSearchOutput1;
+			}
+			// Stores the output control only, so reassigning it needs no cleanup.
+			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)] set
+			{
+				if (_UltimateSearchOutput1 != null)
+				{
+				}
+				_UltimateSearchOutput1 = value;
+				if (_UltimateSearchOutput1 != null)
+				{
+				}
+			}
+		}
+		#endregion
+	
+		#region Page_Events
+
+		private void Page_Init(object sender, System.EventArgs e)
+		{
+			InitializeComponent();
+		}
+		
+		private void Page_Load(object sender, System.EventArgs e)
+		{
+		}
+		#endregion
+	}
+}

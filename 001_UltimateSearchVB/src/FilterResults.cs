@@ -16,8 +16,8 @@ namespace UltimateSearchVB
 	public class FilterResults : System.Web.UI.Page
 	{
 		private System.Web.UI.WebControls.CheckBoxList _cblCategory;
-		private Bellevia.WebControls.UltimateSearch.UltimateSearchInput _UltimateSearchInput1;
-		private Bellevia.WebControls.UltimateSearch.UltimateSearchOutput _UltimateSearchOutput1;
+		private Karamasoft.WebControls.UltimateSearch.UltimateSearchInput _UltimateSearchInput1;
+		private Karamasoft.WebControls.UltimateSearch.UltimateSearchOutput _UltimateSearchOutput1;
 		private object designerPlaceholderDeclaration;
 
 		public FilterResults()
@@ -34,7 +34,7 @@ namespace UltimateSearchVB
 	{	
 	}
 
-		protected virtual Bellevia.WebControls.UltimateSearch.UltimateSearchInput UltimateSearchInput1
+		protected virtual Karamasoft.WebControls.UltimateSearch.UltimateSearchInput UltimateSearchInput1
 		{
 			get
 			{
@@ -74,7 +74,7 @@ namespace UltimateSearchVB
 			}
 		}
 
-		protected virtual Bellevia.WebControls.UltimateSearch.UltimateSearchOutput UltimateSearchOutput1
+		protected virtual Karamasoft.WebControls.UltimateSearch.UltimateSearchOutput UltimateSearchOutput1
 		{
 			get
 			{

@@ -14,7 +14,7 @@ namespace UltimateSearchVB
 	/// </summary>
 	public class HorizontalFrame : System.Web.UI.Page
 	{
-		private Bellevia.WebControls.UltimateSearch.UltimateSearchInput _UltimateSearchInput1;
+		private Karamasoft.WebControls.UltimateSearch.UltimateSearchInput _UltimateSearchInput1;
 		private object designerPlaceholderDeclaration;
 
 		public HorizontalFrame()
@@ -30,7 +30,7 @@ namespace UltimateSearchVB
 	}
 	
 
-		protected virtual Bellevia.WebControls.UltimateSearch.UltimateSearchInput UltimateSearchInput1
+		protected virtual Karamasoft.WebControls.UltimateSearch.UltimateSearchInput UltimateSearchInput1
 		{
 			get
 			{

@@ -18,7 +18,7 @@ namespace UltimateSearchVB
 		private System.Web.UI.WebControls.Button _btnPages;
 		private System.Web.UI.WebControls.DataGrid _DataGrid1;
         private System.Web.UI.WebControls.Button _btnWords;
-		private Bellevia.WebControls.UltimateSearch.UltimateSearchOutput _UltimateSearchOutput1;
+		private Karamasoft.WebControls.UltimateSearch.UltimateSearchOutput _UltimateSearchOutput1;
 		private object designerPlaceholderDeclaration;
 
 		public IndexedPages()
@@ -34,7 +34,7 @@ namespace UltimateSearchVB
 	}
 	
 
-		protected virtual Bellevia.WebControls.UltimateSearch.UltimateSearchOutput UltimateSearchOutput1
+		protected virtual Karamasoft.WebControls.UltimateSearch.UltimateSearchOutput UltimateSearchOutput1
 		{
 			get
 			{

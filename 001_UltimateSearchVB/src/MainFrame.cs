@@ -14,7 +14,7 @@ namespace UltimateSearchVB
 	/// </summary>
 	public class MainFrame : System.Web.UI.Page
 	{
-		private Bellevia.WebControls.UltimateSearch.UltimateSearchOutput _UltimateSearchOutput1;
+		private Karamasoft.WebControls.UltimateSearch.UltimateSearchOutput _UltimateSearchOutput1;
 		private object designerPlaceholderDeclaration;
 
 		public MainFrame()
@@ -29,7 +29,7 @@ namespace UltimateSearchVB
 	{	
 	}
 
-		protected virtual Bellevia.WebControls.UltimateSearch.UltimateSearchOutput UltimateSearchOutput1
+		protected virtual Karamasoft.WebControls.UltimateSearch.UltimateSearchOutput UltimateSearchOutput1
 		{
 			get
 			{

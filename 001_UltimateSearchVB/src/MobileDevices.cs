@@ -14,8 +14,8 @@ namespace UltimateSearchVB
 	/// </summary>
 	public class MobileDevices : System.Web.UI.Page
 	{
-		private Bellevia.WebControls.UltimateSearch.UltimateSearchOutput _UltimateSearchOutput1;
-		private Bellevia.WebControls.UltimateSearch.UltimateSearchInput _UltimateSearchInput1;
+		private Karamasoft.WebControls.UltimateSearch.UltimateSearchOutput _UltimateSearchOutput1;
+		private Karamasoft.WebControls.UltimateSearch.UltimateSearchInput _UltimateSearchInput1;
 		private object designerPlaceholderDeclaration;
 
 		public MobileDevices()
@@ -31,7 +31,7 @@ namespace UltimateSearchVB
 	}
 	
 
-		protected virtual Bellevia.WebControls.UltimateSearch.UltimateSearchInput UltimateSearchInput1
+		protected virtual Karamasoft.WebControls.UltimateSearch.UltimateSearchInput UltimateSearchInput1
 		{
 			get
 			{
@@ -50,7 +50,7 @@ namespace UltimateSearchVB
 			}
 		}
 
-		protected virtual Bellevia.WebControls.UltimateSearch.UltimateSearchOutput UltimateSearchOutput1
+		protected virtual Karamasoft.WebControls.UltimateSearch.UltimateSearchOutput UltimateSearchOutput1
 		{
 			get
 			{

@@ -18,8 +18,8 @@ namespace UltimateSearchVB
 		private System.Web.UI.WebControls.Button _btnSearch;
 		private System.Web.UI.WebControls.TextBox _txtSearchTerms;
 		private System.Web.UI.WebControls.DataGrid _dgSearchResults;
-		private Bellevia.WebControls.UltimateSearch.UltimateSearchInput _UltimateSearchInput1;
-		private Bellevia.WebControls.UltimateSearch.UltimateSearchOutput _UltimateSearchOutput1;
+		private Karamasoft.WebControls.UltimateSearch.UltimateSearchInput _UltimateSearchInput1;
+		private Karamasoft.WebControls.UltimateSearch.UltimateSearchOutput _UltimateSearchOutput1;
 		private object designerPlaceholderDeclaration;
 
 		public ServerAPI()
@@ -34,7 +34,7 @@ namespace UltimateSearchVB
 	{	
 	}
 	
-		protected virtual Bellevia.WebControls.UltimateSearch.UltimateSearchInput UltimateSearchInput1
+		protected virtual Karamasoft.WebControls.UltimateSearch.UltimateSearchInput UltimateSearchInput1
 		{
 			get
 			{
@@ -52,7 +52,7 @@ namespace UltimateSearchVB
 			}
 		}
 
-		protected virtual Bellevia.WebControls.UltimateSearch.UltimateSearchOutput UltimateSearchOutput1
+		protected virtual Karamasoft.WebControls.UltimateSearch.UltimateSearchOutput UltimateSearchOutput1
 		{
 			get
 			{

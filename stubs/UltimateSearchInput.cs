@@ -120,18 +120,21 @@ namespace Karamasoft.WebControls.UltimateSearch
                 return;
             }
             string prefix = words[words.Length - 1];
+            string suggestions = "";
             int shown = 0;
-            writer.Write("<ul class=\"usSuggest\">");
             foreach (DataRowView row in SearchIndex.Current.GetIndexedWords())
             {
                 string word = Convert.ToString(row[0]);
                 if (shown < MaxSuggestCount && word.StartsWith(prefix, StringComparison.Ordinal))
                 {
-                    writer.Write("<li>" + HttpUtility.HtmlEncode(word) + (DisplaySuggestPageCount ? " (" + row[1] + ")" : "") + "</li>");
+                    suggestions += "<li>" + HttpUtility.HtmlEncode(word) + (DisplaySuggestPageCount ? " (" + row[1] + ")" : "") + "</li>";
                     shown++;
                 }
             }
-            writer.Write("</ul>");
+            if (suggestions != "")
+            {
+                writer.Write("<ul class=\"usSuggest\">" + suggestions + "</ul>");
+            }
         }
     }
 }

@@ -1,0 +1,10 @@
+<%@ Page Language="C#" Inherits="UltimateSearchVB.Events" %>
+<html>
+<head><title>Events</title></head>
+<body>
+<form runat="server">
+<us:UltimateSearchInput id="UltimateSearchInput1" runat="server" />
+<us:UltimateSearchOutput id="UltimateSearchOutput1" runat="server" />
+</form>
+</body>
+</html>

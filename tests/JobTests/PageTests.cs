@@ -10,19 +10,6 @@ namespace JobTests
     {
         private static readonly string[] riceTitles = new string[] { "Fried Rice", "Rice Pudding", "Chicken Rice Soup", "Rice Salad" };
 
-        private static HttpResponseMessage Search(string page, string terms, string searchType)
-        {
-            return Site.PostBack(page, Site.Get(page), "UltimateSearchInput1$SearchTextBox", terms,
-                "UltimateSearchInput1$SearchTypeList", searchType, "UltimateSearchInput1$SearchButton", "Search");
-        }
-
-        private static string Body(HttpResponseMessage response)
-        {
-            string body = response.Content.ReadAsStringAsync().Result;
-            Assert.True(response.IsSuccessStatusCode, body);
-            return body;
-        }
-
         [Fact]
         public void StockPagesSearchAndListTheResults()
         {
@@ -30,7 +17,7 @@ namespace JobTests
                 "MobileDevices.aspx", "ResultCounters.aspx", "SearchDocuments.aspx", "SearchTime.aspx", "watermarkText.aspx" };
             foreach (string page in pages)
             {
-                string location = Site.RedirectOf(Search(page, "rice", "1"));
+                string location = Site.RedirectOf(Site.Search(page, "rice", "1"));
                 Assert.EndsWith("/" + page + "?usterms=rice&ustype=1", location);
                 Assert.Equal(4, Site.Titles(Site.Get(page + "?usterms=rice&ustype=1")).Count);
             }
@@ -54,7 +41,7 @@ namespace JobTests
             Assert.Equal(4, Site.Titles(Site.Get("CustomInput.aspx?usterms=rice&ustype=1")).Count);
 
             response = Site.PostBack("CustomInput.aspx", page, "txtSearchTerms", "", "ddlSearchType", "1", "ibSearch.x", "3", "ibSearch.y", "4");
-            Assert.Empty(Site.Titles(Body(response)));
+            Assert.Empty(Site.Titles(Site.Body(response)));
         }
 
         [Fact]
@@ -71,9 +58,9 @@ namespace JobTests
         [Fact]
         public void CustomSearchChecksTheTermsBeforeItRedirects()
         {
-            Assert.Contains("Please enter search terms.", Body(Search("CustomSearch.aspx", "   ", "0")));
-            Assert.Contains("You entered 4 words. Please enter 3 words at most.", Body(Search("CustomSearch.aspx", "rice, water and beef", "0")));
-            Assert.EndsWith("/CustomSearch.aspx?usterms=rice+water&ustype=2", Site.RedirectOf(Search("CustomSearch.aspx", " rice water ", "2")));
+            Assert.Contains("Please enter search terms.", Site.Body(Site.Search("CustomSearch.aspx", "   ", "0")));
+            Assert.Contains("You entered 4 words. Please enter 3 words at most.", Site.Body(Site.Search("CustomSearch.aspx", "rice, water and beef", "0")));
+            Assert.EndsWith("/CustomSearch.aspx?usterms=rice+water&ustype=2", Site.RedirectOf(Site.Search("CustomSearch.aspx", " rice water ", "2")));
         }
 
         [Fact]
@@ -125,7 +112,7 @@ namespace JobTests
             Assert.Contains("<frame name=\"search\" src=\"HorizontalFrame.aspx\">", frames);
             Assert.Contains("<frame name=\"main\" src=\"MainFrame.aspx\">", frames);
             Assert.Contains("target=\"main\"", Site.Get("HorizontalFrame.aspx"));
-            string location = Site.RedirectOf(Search("HorizontalFrame.aspx", "rice", "0"));
+            string location = Site.RedirectOf(Site.Search("HorizontalFrame.aspx", "rice", "0"));
             Assert.EndsWith("/MainFrame.aspx?usterms=rice&ustype=0", location);
             Assert.Equal(4, Site.Titles(Site.Get("MainFrame.aspx?usterms=rice&ustype=0")).Count);
         }
@@ -134,11 +121,11 @@ namespace JobTests
         public void IndexedPagesListsTheDocumentsAndTheWords()
         {
             string page = Site.Get("IndexedPages.aspx");
-            string pages = Body(Site.PostBack("IndexedPages.aspx", page, "btnPages", "Indexed pages"));
+            string pages = Site.Body(Site.PostBack("IndexedPages.aspx", page, "btnPages", "Indexed pages"));
             Assert.Equal(15, Regex.Matches(pages, "<td style=\"word-break:break-all;\">http://").Count);
             Assert.Contains("/Cookbook/Entree/BeefStew.htm</td><td style=\"word-break:break-all;\">Beef Stew</td>", pages);
 
-            string words = Body(Site.PostBack("IndexedPages.aspx", page, "btnWords", "Indexed words"));
+            string words = Site.Body(Site.PostBack("IndexedPages.aspx", page, "btnWords", "Indexed words"));
             Assert.Contains("<td style=\"word-break:break-all;\">rice</td><td style=\"word-break:break-all;\">4</td>", words);
         }
 
@@ -146,15 +133,15 @@ namespace JobTests
         public void SuggestBoxListsSetThePageCountsAndTheMostSuggestions()
         {
             string page = Site.Get("suggestBox.aspx");
-            string counted = Body(Site.PostBack("suggestBox.aspx", page, "UltimateSearchInput1$SearchTextBox", "t", "ddlPageCount", "True", "ddlMaxCount", "10"));
+            string counted = Site.Body(Site.PostBack("suggestBox.aspx", page, "UltimateSearchInput1$SearchTextBox", "t", "ddlPageCount", "True", "ddlMaxCount", "10"));
             Assert.Contains("<li>tomato (2)</li>", counted);
             Assert.True(Regex.Matches(counted, "<li>t\\w* \\(\\d+\\)</li>").Count > 2);
 
-            string uncounted = Body(Site.PostBack("suggestBox.aspx", counted, "UltimateSearchInput1$SearchTextBox", "t", "ddlPageCount", "False", "ddlMaxCount", "10"));
+            string uncounted = Site.Body(Site.PostBack("suggestBox.aspx", counted, "UltimateSearchInput1$SearchTextBox", "t", "ddlPageCount", "False", "ddlMaxCount", "10"));
             Assert.Contains("<li>tomato</li>", uncounted);
             Assert.DoesNotContain("(", Regex.Match(uncounted, "<ul class=\"usSuggest\">.*?</ul>").Value);
 
-            string two = Body(Site.PostBack("suggestBox.aspx", uncounted, "UltimateSearchInput1$SearchTextBox", "t", "ddlPageCount", "False", "ddlMaxCount", "2"));
+            string two = Site.Body(Site.PostBack("suggestBox.aspx", uncounted, "UltimateSearchInput1$SearchTextBox", "t", "ddlPageCount", "False", "ddlMaxCount", "2"));
             Assert.Equal(2, Regex.Matches(two, "<li>t\\w*</li>").Count);
         }
 

@@ -10,10 +10,7 @@ namespace JobTests
         [Fact]
         public void DefaultSearchRedirectsWithTheTermsAndListsTheMatches()
         {
-            string page = Site.Get("DefaultSearch.aspx");
-            HttpResponseMessage response = Site.PostBack("DefaultSearch.aspx", page,
-                "UltimateSearchInput1$SearchTextBox", "tomato", "UltimateSearchInput1$SearchTypeList", "0", "UltimateSearchInput1$SearchButton", "Search");
-            string location = Site.RedirectOf(response);
+            string location = Site.RedirectOf(Site.Search("DefaultSearch.aspx", "tomato", "0"));
             Assert.EndsWith("/DefaultSearch.aspx?usterms=tomato&ustype=0", location);
 
             string results = Site.Get("DefaultSearch.aspx?usterms=tomato&ustype=0");
@@ -56,8 +53,7 @@ namespace JobTests
             Site.DateRiceDocuments();
             string page = Site.Get("ServerAPI.aspx");
             HttpResponseMessage response = Site.PostBack("ServerAPI.aspx", page, "txtSearchTerms", "rice", "btnSearch", "Search");
-            string grid = response.Content.ReadAsStringAsync().Result;
-            Assert.True(response.IsSuccessStatusCode, grid);
+            string grid = Site.Body(response);
             List<string> titles = new List<string>();
             foreach (System.Text.RegularExpressions.Match row in System.Text.RegularExpressions.Regex.Matches(grid, "<tr>\\s*<td>([^<]*)</td>"))
             {

@@ -19,9 +19,16 @@ namespace JobTests
 
         public static string Get(string page)
         {
-            HttpResponseMessage response = client.GetAsync(Url + "/" + page).Result;
+            return Body(client.GetAsync(Url + "/" + page).Result);
+        }
+
+        /// <summary>
+        /// The page that came back, checked to be a success.
+        /// </summary>
+        public static string Body(HttpResponseMessage response)
+        {
             string body = response.Content.ReadAsStringAsync().Result;
-            Xunit.Assert.True(response.IsSuccessStatusCode, page + ": " + body);
+            Xunit.Assert.True(response.IsSuccessStatusCode, response.RequestMessage.RequestUri + ": " + body);
             return body;
         }
 
@@ -40,6 +47,15 @@ namespace JobTests
                 form.Add(new KeyValuePair<string, string>(fields[i], fields[i + 1]));
             }
             return client.PostAsync(Url + "/" + page, new FormUrlEncodedContent(form)).Result;
+        }
+
+        /// <summary>
+        /// Types the terms into the page's input control, picks the type and clicks its button.
+        /// </summary>
+        public static HttpResponseMessage Search(string page, string terms, string searchType)
+        {
+            return PostBack(page, Get(page), "UltimateSearchInput1$SearchTextBox", terms,
+                "UltimateSearchInput1$SearchTypeList", searchType, "UltimateSearchInput1$SearchButton", "Search");
         }
 
         /// <summary>

@@ -30,6 +30,8 @@ namespace UltimateSearchVB
         {
             // Hidden by default and shown only if a suggestion is added.
             this.lblSuggestions.Visible = false;
+            // The suggestions are built again on every request, so none come back from view state.
+            this.lblSuggestions.EnableViewState = false;
             this.SpellCheck();
         }
 
@@ -95,11 +97,11 @@ namespace UltimateSearchVB
                     {
                         foreach (string suggestion in error.Suggestions)
                         {
-                            // Replaces every occurrence of the misspelled word, even inside other
-                            // words.
-                            string strReplace = searchTerms.Replace(error.MisspelledWord, suggestion);
-                            // Terms are URL-encoded in the link and HTML-encoded in its text.
-                            string link = "<a href=\"" + this.Page.Request.Path + "?usterms=" + HttpUtility.UrlEncode(strReplace) + "\">" + HttpUtility.HtmlEncode(strReplace) + "</a>";
+                            // Replaces every occurrence of the misspelled word as a whole word.
+                            string strReplace = System.Text.RegularExpressions.Regex.Replace(searchTerms, @"\b" + System.Text.RegularExpressions.Regex.Escape(error.MisspelledWord) + @"\b", suggestion);
+                            // Terms are URL-encoded in the link and HTML-encoded in its text; the path
+                            // is HTML-encoded too.
+                            string link = "<a href=\"" + HttpUtility.HtmlAttributeEncode(this.Page.Request.Path) + "?usterms=" + HttpUtility.UrlEncode(strReplace) + "\">" + HttpUtility.HtmlEncode(strReplace) + "</a>";
                             this.lblSuggestions.Text += "<br>" + link;
                         }
                     }

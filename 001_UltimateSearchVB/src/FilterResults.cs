@@ -180,7 +180,7 @@ namespace UltimateSearchVB
         private void UltimateSearchInput1_Click(object sender, EventArgs e)
         {
             // When user click on Find button, add selected categories to output page url
-            if (UltimateSearchInput1.SearchTextBox.Text.Trim() != null)
+            if (UltimateSearchInput1.SearchTextBox.Text.Trim() != "")
             {
                 string param;
                 string url = UltimateSearchInput1.SearchOutputPage;

@@ -69,6 +69,7 @@ namespace JobTests
             string page = Site.Get("CustomSpell.aspx?usterms=ryce+soup");
             Assert.Contains("Suggestions:<br><a href=\"", page);
             Assert.Contains("/CustomSpell.aspx?usterms=rice+soup\">rice soup</a>", page);
+            Assert.Contains("/CustomSpell.aspx/a&quot;b?usterms=rice+soup\">", Site.Get("CustomSpell.aspx/a%22b?usterms=ryce+soup"));
             Assert.DoesNotContain("Suggestions:", Site.Get("CustomSpell.aspx?usterms=ryce+soup&uspage=1"));
             Assert.DoesNotContain("Suggestions:", Site.Get("CustomSpell.aspx?usterms=rice+soup"));
         }

@@ -35,9 +35,9 @@ namespace FileDependencyApp {
             global::System.Windows.Forms.Application.Run(new global::FileDependencyApp.Form1());
         }
         private void Form1_Load(object sender, global::System.EventArgs e) {
-            // With no SynchronizingObject set, the handlers run on thread-pool threads, not the UI
-            // thread.
+            // With the form as SynchronizingObject, the handlers run one at a time on the UI thread.
             fsw = new global::System.IO.FileSystemWatcher();
+            fsw.SynchronizingObject = this;
             // A missing or nonexistent FileWatchPath makes the Path setter throw during Load.
             fsw.Path = global::System.Configuration.ConfigurationSettings.AppSettings["FileWatchPath"];
             fsw.IncludeSubdirectories = true;
@@ -73,6 +73,7 @@ namespace FileDependencyApp {
             fsw.Created -= new global::System.IO.FileSystemEventHandler(fsw_Created);
             fsw.Renamed -= new global::System.IO.RenamedEventHandler(fsw_Renamed);
             global::System.Diagnostics.Process IEProcess = global::System.Diagnostics.Process.Start(@"""C:\Program Files\Internet Explorer\iexplore.exe""", global::System.Configuration.ConfigurationSettings.AppSettings["AdminCommandUrl"]);
+            if (IEProcess != null) IEProcess.Dispose();
             fsw.Changed += new global::System.IO.FileSystemEventHandler(fsw_Changed);
             fsw.Deleted += new global::System.IO.FileSystemEventHandler(fsw_Deleted);
             fsw.Created += new global::System.IO.FileSystemEventHandler(fsw_Created);

@@ -167,8 +167,8 @@ namespace UltimateSearchVB
 			// least two cells; long addresses or words wrap anywhere instead of widening the grid.
 			if (e.Item.ItemType == ListItemType.Item || e.Item.ItemType == ListItemType.AlternatingItem)
 			{
-				(e.Item.Cells[0] as System.Web.UI.WebControls.TableCell).Style.Add("word-break", "break-all");
-				(e.Item.Cells[1] as System.Web.UI.WebControls.TableCell).Style.Add("word-break", "break-all");
+				e.Item.Cells[0].Style.Add("word-break", "break-all");
+				e.Item.Cells[1].Style.Add("word-break", "break-all");
 			}
 		}
 

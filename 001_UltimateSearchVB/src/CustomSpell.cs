@@ -88,8 +88,7 @@ namespace UltimateSearchVB
                 speller.IgnoreWordsWithNumbers = false;
                 speller.MaxSuggestions = 5;
 
-                ArrayList errors = new ArrayList();
-                errors = speller.SpellCheck(searchTerms);
+                ArrayList errors = speller.SpellCheck(searchTerms);
                 foreach (SpellError error in errors)
                 {
                     // Skips errors of unknown type and those with no suggestions.
